@@ -14,7 +14,10 @@ public static class Program
 	private static readonly Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
 	private static MonoBehaviour[] behaviours;
 	private static string shown;
-	private static string cameraShown;
+	/// <summary>
+	/// The camera starts at the origin.
+	/// </summary>
+	private static string cameraShown = "camera x=0.000 y=0.000";
 	
 	public static void Main(string[] args)
 	{

@@ -23,7 +23,7 @@ public class ArnoldSleep : ArnoldIdle
 	{
 		isPlaying = true;
 		Arnold.animation.Play("sleep_loop");
-		Arnold.animation.Play("sleep_loop");
-		Arnold.animation.Play("sleep_end");
+		Arnold.animation.PlayQueued("sleep_loop");
+		Arnold.animation.PlayQueued("sleep_end");
 	}
 }

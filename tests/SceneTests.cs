@@ -109,4 +109,17 @@ public class SceneTests
 		controller.GangnamModel.PlayAnimation();
 		Assert.Equal("gangnam_loop", Clip("Arnold"));
 	}
+	
+	[Fact]
+	public void SleepNowSleepsThroughTheLoopsThenIdles()
+	{
+		// Sent again past the longest idle pause: the countdown must not break into the sleep.
+		for(int i = 0; i < 20; i++)
+		{
+			Scene.Send(behaviours, "SleepNow");
+			Scene.Run(behaviours, 5f, () => Assert.Equal("sleep_loop", Clip("Arnold")));
+		}
+		Assert.InRange(RunUntil(() => Clip("Arnold") == "sleep_end", 2f), 0.9f, 1.1f);
+		RunUntil(() => Clip("Arnold") == "idle", Scene.ClipLength + 0.1f);
+	}
 }
