@@ -27,11 +27,13 @@ public static class Program
 		foreach(string arg in args)
 		{
 			float seconds;
-			string[] message = arg.Split('=');
 			if(float.TryParse(arg, out seconds))
 				Scene.Run(behaviours, seconds, Print);
 			else
+			{
+				string[] message = arg.Split('=');
 				Scene.Send(behaviours, message[0], message.Length > 1 ? message[1] : null);
+			}
 		}
 	}
 	
