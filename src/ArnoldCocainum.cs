@@ -4,8 +4,8 @@ using UnityEngine;
 public class ArnoldCocainum : ArnoldIdle  
 {
 	/// <summary>
-	/// Separate prop object animated in step with the character; the hat is only shown during this
-	/// routine.
+	/// Separate prop object animated in step with the character; the hat is shown from this routine
+	/// until another routine is picked.
 	/// </summary>
 	public GameObject CocainumModel;
 	public GameObject Hat;

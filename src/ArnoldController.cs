@@ -22,7 +22,7 @@ public class ArnoldController : MonoBehaviour
 	private bool isBusy = false;
 	
 	/// <summary>
-	/// Only the first idle pause after start matters here; Idle() overwrites it at once.
+	/// Start() calls Idle(), which overwrites this first value at once.
 	/// </summary>
 	private float TimeLeft = MinTimeIdle;
 	

@@ -19,7 +19,7 @@ public class WallPapperCamera : MonoBehaviour
 		if(TimeShake > 0)
 		{
 			TimeShake -= Time.fixedDeltaTime;
-			// Random offset in [-Amount, Amount), scaled below by remaining time so the shake
+			// Random offset in [-Amount, Amount], scaled below by remaining time so the shake
 			// fades out.
 			float xShift = Random.Range(0,AmountShake*2) - AmountShake;
 			float yShift = Random.Range(0,AmountShake*2) - AmountShake;
